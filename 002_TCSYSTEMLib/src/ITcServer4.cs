@@ -1,0 +1,58 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace TCSYSTEMLib;
+
+[ComImport]
+[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+[Guid("70B084C0-0B36-492C-BD67-3BE19DA356F7")]
+[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+public interface ITcServer4 : ITcServer3
+{
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void Init(
+		[Optional][In][MarshalAs(UnmanagedType.Struct)]
+object initParm);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void Start(
+		[Optional][In][MarshalAs(UnmanagedType.Struct)]
+object startParm);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void Shutdown(
+		[Optional][In][MarshalAs(UnmanagedType.Struct)]
+object shutdownParm);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void Stop(
+		[Optional][In][MarshalAs(UnmanagedType.Struct)]
+object stopParm);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void Reset(
+		[Optional][In][MarshalAs(UnmanagedType.Struct)]
+object resetParm);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void LoadConfig([In][MarshalAs(UnmanagedType.Interface)] IStorage config);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void SaveConfig([In][MarshalAs(UnmanagedType.Interface)] IStorage config);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void OnTcSysStart();
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void OnTcSysStop();
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void SaveConfigEx([In][MarshalAs(UnmanagedType.Interface)] IStorage config, [In] bool bSameAsLoad);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void LoadConfigFromFile([In][MarshalAs(UnmanagedType.BStr)] string sName);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	void SaveConfigToFile([In][MarshalAs(UnmanagedType.BStr)] string sName, [In] bool bSameAsLoad);
+}

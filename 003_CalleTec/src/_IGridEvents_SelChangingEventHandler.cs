@@ -1,0 +1,5 @@
+namespace CalleTec
+{
+	[global::System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IGridEvents_SelChangingEventHandler();
+}

@@ -1,0 +1,9 @@
+namespace CalleTec
+{
+	public enum __MIDL___MIDL_itf_BrivaVo_0000_0004
+	{
+		grVertAlignBottom,
+		grVertAlignTop,
+		grVertAlignCenter
+	}
+}

@@ -1,0 +1,8 @@
+namespace CalleTec
+{
+	public enum __MIDL___MIDL_itf_BrivaVo_0000_0006
+	{
+		grTextSingleLine,
+		grTextNoLimit
+	}
+}

@@ -1,0 +1,11 @@
+namespace CalleTec
+{
+	public enum __MIDL___MIDL_itf_BrivaVo_0000_0007
+	{
+		tvAxisParam,
+		tvVariableExternal,
+		tvZeroPoint,
+		tvChannelVars,
+		tvMax
+	}
+}

@@ -1,0 +1,9 @@
+namespace CalleTec
+{
+	public enum grBreakingTextWords
+	{
+		grBreakingTWNormal,
+		grBreakingTWWordBreak,
+		grBreakingTWEndEllipsis
+	}
+}

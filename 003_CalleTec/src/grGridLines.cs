@@ -1,0 +1,10 @@
+namespace CalleTec
+{
+	public enum grGridLines
+	{
+		GVL_NONE,
+		GVL_HORZ,
+		GVL_VERT,
+		GVL_BOTH
+	}
+}

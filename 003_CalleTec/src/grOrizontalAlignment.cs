@@ -1,0 +1,9 @@
+namespace CalleTec
+{
+	public enum grOrizontalAlignment
+	{
+		grOrizAlignLeft,
+		grOrizAlignRight,
+		grOrizAlignCenter
+	}
+}

@@ -1,0 +1,9 @@
+namespace CalleTec
+{
+	public enum grPictOrientation
+	{
+		grPictOrientationLeft,
+		grPictOrientationCenter,
+		grPictOrientationRight
+	}
+}

@@ -1,0 +1,8 @@
+namespace CalleTec
+{
+	public enum grTextLine
+	{
+		grTextSingleLine,
+		grTextNoLimit
+	}
+}

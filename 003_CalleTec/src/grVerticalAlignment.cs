@@ -1,0 +1,9 @@
+namespace CalleTec
+{
+	public enum grVerticalAlignment
+	{
+		grVertAlignBottom,
+		grVertAlignTop,
+		grVertAlignCenter
+	}
+}

@@ -1,0 +1,11 @@
+namespace CalleTec
+{
+	public enum tvTypes
+	{
+		tvAxisParam,
+		tvVariableExternal,
+		tvZeroPoint,
+		tvChannelVars,
+		tvMax
+	}
+}

@@ -1,0 +1,6 @@
+namespace TCEVENTLOGGERLib {
+    public enum TcEventPriority {
+        
+        TCEVENTPRIO_IMPLICIT = 0,
+    }
+}
