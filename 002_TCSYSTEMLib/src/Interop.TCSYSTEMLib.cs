@@ -567,3 +567,70 @@ namespace TCSYSTEMLib
         void DeviceNotificationConfirmation([In] ref TCSYSTEMLib.AmsAddr pAddr, [In] int invokeId, [In] int nResult);
     }
 }
+namespace TCSYSTEMLib
+{
+    /// <summary>
+    /// The type of AdsNotificationAttrib.nTransMode, an int as the attribute's 32-byte layout
+    /// needs; no member is named here, a mode is cast from its number.
+    /// </summary>
+    public enum nAdsTransMode
+    {
+    }
+}
+namespace TCSYSTEMLib
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct _FILETIME
+    {
+        public uint dwLowDateTime;
+        public uint dwHighDateTime;
+    }
+}
+namespace TCSYSTEMLib
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct _LARGE_INTEGER
+    {
+        public long QuadPart;
+    }
+}
+namespace TCSYSTEMLib
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct _ULARGE_INTEGER
+    {
+        public ulong QuadPart;
+    }
+}
+namespace TCSYSTEMLib
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct tagSTATSTG
+    {
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string pwcsName;
+        public uint type;
+        public TCSYSTEMLib._ULARGE_INTEGER cbSize;
+        public TCSYSTEMLib._FILETIME mtime;
+        public TCSYSTEMLib._FILETIME ctime;
+        public TCSYSTEMLib._FILETIME atime;
+        public uint grfMode;
+        public uint grfLocksSupported;
+        public System.Guid clsid;
+        public uint grfStateBits;
+        public uint reserved;
+    }
+}
+namespace TCSYSTEMLib
+{
+    /// <summary>
+    /// ulCntStr strings of ulCntChar characters in all; rgString is the first of them.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct tagRemSNB
+    {
+        public uint ulCntStr;
+        public uint ulCntChar;
+        public ushort rgString;
+    }
+}

@@ -209,3 +209,13 @@ public interface ITcProject2 : TCSYSTEMLib.ITcProject
     [MethodImpl(MethodImplOptions.InternalCall)]
     void DeleteServerStg([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
 }
+
+[ComImport, Guid("695502E0-9E2E-11D2-9F26-00E01890498A"), CoClass(typeof(TcAdsClientClass))]
+public interface TcAdsClient : ITcAdsClient
+{
+}
+
+[ComImport, Guid("EBD169D0-A635-11D2-9F2C-00E01890498A"), CoClass(typeof(TcAdsServerClass))]
+public interface TcAdsServer : ITcAdsServer
+{
+}

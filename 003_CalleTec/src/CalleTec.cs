@@ -214,6 +214,27 @@ namespace CalleTec {
         void SelectRow([System.Runtime.InteropServices.In()] int Row);
     }
 
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("62074D14-503F-4E9E-A19B-C104C81BF147")]
+    [System.Runtime.InteropServices.CoClass(typeof(CalleTec.AxisParaClass))]
+    public interface AxisPara : CalleTec.IAxisPara {
+    }
+
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("3B1CCC51-58C4-11D3-B221-006097FEBF00")]
+    [System.Runtime.InteropServices.CoClass(typeof(CalleTec.ParaGridClass))]
+    public interface ParaGrid : CalleTec.IParaGrid, CalleTec._IGridEvents_Event {
+    }
+
+    /// <summary>
+    /// What get_Cell hands back: any automation object, so no member is declared.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("00020400-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface GridCell {
+    }
+
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=4)]
     public struct ISGParaDescTable {
         public int nSize;
@@ -390,6 +411,17 @@ namespace CalleTec {
         [System.Runtime.InteropServices.DispId(44)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SelectRow([System.Runtime.InteropServices.In()] int Row);
+        
+        public virtual extern event CalleTec._IGridEvents_BeforeEditEventHandler BeforeEdit;
+        public virtual extern event CalleTec._IGridEvents_ValidateEditEventHandler ValidateEdit;
+        public virtual extern event CalleTec._IGridEvents_AfterEditEventHandler AfterEdit;
+        public virtual extern event CalleTec._IGridEvents_EnterCellEventHandler EnterCell;
+        public virtual extern event CalleTec._IGridEvents_LeaveCellEventHandler LeaveCell;
+        public virtual extern event CalleTec._IGridEvents_ColumnClickEventHandler ColumnClick;
+        public virtual extern event CalleTec._IGridEvents_RowClickEventHandler RowClick;
+        public virtual extern event CalleTec._IGridEvents_SelChangingEventHandler SelChanging;
+        public virtual extern event CalleTec._IGridEvents_SelChangedEventHandler SelChanged;
+        public virtual extern event CalleTec._IGridEvents_CellDblClickEventHandler CellDblClick;
     }
 
     [System.Runtime.InteropServices.ComImport]

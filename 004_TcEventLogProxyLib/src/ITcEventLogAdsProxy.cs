@@ -15,4 +15,9 @@ namespace TcEventLogProxyLib
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
 		void Disconnect();
 	}
+
+	[ComImport, Guid("93AD739A-F41E-49D0-96D5-0D002D7C802F"), CoClass(typeof(TcEventLogAdsProxyClass))]
+	public interface TcEventLogAdsProxy : ITcEventLogAdsProxy, _ITcEventLogAdsProxyEvents_Event
+	{
+	}
 }

@@ -4,6 +4,7 @@ namespace TcEventLogProxyLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
+    using TCEVENTLOGGERLib;
     
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -160,6 +161,18 @@ namespace TcEventLogProxyLib
             "a")]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
+        
+        public virtual extern event _ITcEventLogAdsProxyEvents_OnDisconnectEventHandler OnDisconnect;
+        
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnNewEventEventHandler OnNewEvent;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnConfirmEventEventHandler OnConfirmEvent;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnResetEventEventHandler OnResetEvent;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnSignalEventEventHandler OnSignalEvent;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnActiveEventsClearedEventHandler OnActiveEventsCleared;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnLoggedEventsClearedEventHandler OnLoggedEventsCleared;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnClearEventEventHandler OnClearEvent;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnShutdownEventHandler OnShutdown;
+        public virtual extern event TCEVENTLOGGERLib._ITcEventLogEvents_OnNewEventConfigurationEventHandler OnNewEventConfiguration;
     }
     
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]

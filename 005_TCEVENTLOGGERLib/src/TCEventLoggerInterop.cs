@@ -161,6 +161,50 @@ namespace TCEVENTLOGGERLib {
   [ComVisible(false)]
   public delegate void _ITcEventLogEvents_OnSignalEventEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object evtObj);
 
+  [ComImport, Guid("00000109-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface IPersistStream {
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void GetClassID(out Guid pClassID);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void IsDirty();
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void Load([In, MarshalAs(UnmanagedType.Interface)] TCSYSTEMLib.IStream pStm);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void Save([In, MarshalAs(UnmanagedType.Interface)] TCSYSTEMLib.IStream pStm, [In] int fClearDirty);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void GetSizeMax(out TCSYSTEMLib._LARGE_INTEGER pCbSize);
+  }
+
+  [ComImport, Guid("00000019-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface IExternalConnection {
+    [PreserveSig]
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    uint AddConnection([In] uint extconn, [In] uint reserved);
+    [PreserveSig]
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    uint ReleaseConnection([In] uint extconn, [In] uint reserved, [In] int fLastReleaseCloses);
+  }
+
+  [ComImport, Guid("00000100-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface IEnumUnknown {
+  }
+
+  [ComImport, Guid("0000011C-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface IOleItemContainer {
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void ParseDisplayName([In, MarshalAs(UnmanagedType.Interface)] System.Runtime.InteropServices.ComTypes.IBindCtx pbc, [In, MarshalAs(UnmanagedType.LPWStr)] string pszDisplayName, out uint pchEaten, [MarshalAs(UnmanagedType.Interface)] out System.Runtime.InteropServices.ComTypes.IMoniker ppmkOut);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void EnumObjects([In] uint grfFlags, [MarshalAs(UnmanagedType.Interface)] out IEnumUnknown ppEnum);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void LockContainer([In] int fLock);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void GetObject([In, MarshalAs(UnmanagedType.LPWStr)] string pszItem, [In] uint dwSpeedNeeded, [In, MarshalAs(UnmanagedType.Interface)] System.Runtime.InteropServices.ComTypes.IBindCtx pbc, [In] ref Guid riid, out IntPtr ppvObject);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void GetObjectStorage([In, MarshalAs(UnmanagedType.LPWStr)] string pszItem, [In, MarshalAs(UnmanagedType.Interface)] System.Runtime.InteropServices.ComTypes.IBindCtx pbc, [In] ref Guid riid, out IntPtr ppvStorage);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void IsRunning([In, MarshalAs(UnmanagedType.LPWStr)] string pszItem);
+  }
+
   [StructLayout(LayoutKind.Sequential, Pack=4), ComConversionLoss]
   public struct tagBIND_OPTS2 {
     public uint cbStruct;

@@ -16,7 +16,7 @@ using System.Threading;
 
 using TCEVENTLOGGERLib;
 
-namespace TcEventLogProxyLib
+namespace TCEVENTLOGGERLib
 {
 	// Summary:
 	//     This class helps you to sink ActiveX control events of the _ITcEventLogEvents
