@@ -16,7 +16,7 @@ public interface ITcAdsAsyncRes
     [MethodImpl(MethodImplOptions.InternalCall)]
     void WriteControlRes([In] ref TCSYSTEMLib.AmsAddr pAddr, [In] int invokeId, [In] int nResult);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void ReadStateRes([In] ref TCSYSTEMLib.AmsAddr pAddr, [In] int invokeId, [In] int nResult, [In] int adsState, [In] int deviceState, [In] int cbLen, [Out, In] IntPtr pData);
+    void ReadStateRes([In] ref TCSYSTEMLib.AmsAddr pAddr, [In] int invokeId, [In] int nResult, [In] int adsState, [In] int deviceState, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
     void ReadDeviceInfoRes([In] ref TCSYSTEMLib.AmsAddr pAddr, [In] int invokeId, [In] int nResult, [MarshalAs(UnmanagedType.BStr)] string sName, ref TCSYSTEMLib.AdsVersion pVersion);
     [MethodImpl(MethodImplOptions.InternalCall)]
@@ -62,11 +62,11 @@ public interface ITcAdsSync
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Write([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void Read([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In, Out] IntPtr pData);
+    void Read([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    int ReadEx([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In, Out] IntPtr pData);
+    int ReadEx([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    int ReadWrite([In] int indexGroup, [In] int indexOffset, [In] int cbRdLen, [In, Out] IntPtr pRdData, [In] int cbWrLen, [In] IntPtr pWrData);
+    int ReadWrite([In] int indexGroup, [In] int indexOffset, [In] int cbRdLen, [In] IntPtr pRdData, [In] int cbWrLen, [In] IntPtr pWrData);
     [MethodImpl(MethodImplOptions.InternalCall)]
     void WriteControl([In] int adsState, [In] int deviceState, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
@@ -87,11 +87,11 @@ public interface ITcAdsSync2 : TCSYSTEMLib.ITcAdsSync
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Write([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void Read([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In, Out] IntPtr pData);
+    void Read([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    int ReadEx([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In, Out] IntPtr pData);
+    int ReadEx([In] int indexGroup, [In] int indexOffset, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]
-    int ReadWrite([In] int indexGroup, [In] int indexOffset, [In] int cbRdLen, [In, Out] IntPtr pRdData, [In] int cbWrLen, [In] IntPtr pWrData);
+    int ReadWrite([In] int indexGroup, [In] int indexOffset, [In] int cbRdLen, [In] IntPtr pRdData, [In] int cbWrLen, [In] IntPtr pWrData);
     [MethodImpl(MethodImplOptions.InternalCall)]
     void WriteControl([In] int adsState, [In] int deviceState, [In] int cbLen, [In] IntPtr pData);
     [MethodImpl(MethodImplOptions.InternalCall)]

@@ -95,21 +95,21 @@ public class TcAdsClientClass : ITcAdsClient, TcAdsClient, ITcAdsAsync, ITcAdsSy
 		[In] int indexGroup,
 		[In] int indexOffset,
 		[In] int cbLen,
-		[In][Out] nint pData);
+		[In] nint pData);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	public virtual extern int ReadEx(
 		[In] int indexGroup,
 		[In] int indexOffset,
 		[In] int cbLen,
-		[In][Out] nint pData);
+		[In] nint pData);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	public virtual extern int ReadWrite(
 		[In] int indexGroup,
 		[In] int indexOffset,
 		[In] int cbRdLen,
-		[In][Out] nint pRdData,
+		[In] nint pRdData,
 		[In] int cbWrLen,
 		[In] nint pWrData);
 

@@ -49,7 +49,7 @@ public class TcAdsServerClass : ITcAdsServer, TcAdsServer, ITcAdsAsyncRes
 		[In] int adsState,
 		[In] int deviceState,
 		[In] int cbLen,
-		[In][Out] nint pData);
+		[In] nint pData);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	public virtual extern void ReadDeviceInfoRes(
