@@ -7,7 +7,7 @@ using Xunit;
 
 public class AdsTests
 {
-    const int DevicePort = 851;
+    const int DevicePort = 801;
     static AmsNetId Local => new AmsNetId { b = new byte[] { 127, 0, 0, 1, 1, 1 } };
 
     /// <summary>A client program's pThis: notes each answer it is given.</summary>
