@@ -125,8 +125,18 @@ namespace Stubs
         public object EnumLoggedEvents() => new EventCollectionStandIn(Copy(logged));
         public ITcEnumEventsEx EnumActiveEventsEx() => new EventCollectionStandIn(Copy(active));
         public ITcEnumEventsEx EnumLoggedEventsEx() => new EventCollectionStandIn(Copy(logged));
-        public int get_ActiveEvents() => Copy(active).Count;
-        public int get_LoggedEvents() => Copy(logged).Count;
+        public int get_ActiveEvents()
+        {
+            lock (logged)
+                return active.Count;
+        }
+
+        public int get_LoggedEvents()
+        {
+            lock (logged)
+                return logged.Count;
+        }
+
         public void Export(object pExport) => ExportedTo = pExport;
 
         /// <summary>One line per logged event: its date, id, source and message in that language.</summary>
