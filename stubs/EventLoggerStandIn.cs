@@ -4,8 +4,12 @@
  * (TcLogFormatterClass). EventLoggerStandIn.Register puts a logger at an AMS net id and registers
  * the logger, proxy and formatter stand-ins. Another program reports an event with Report (the
  * logger's ReportEvent takes SAFEARRAYs, which Mono cannot pass); the logger keeps active and
- * logged events and raises _ITcEventLogEvents through its connection point. It keeps no
- * documentation links and offers none of the host's event-source storage (ITcEventLogC..C3).
+ * logged events and raises _ITcEventLogEvents through its connection point. The logger is also a
+ * collection of its active events (ITcEnumEventsEx, ITcEnumEvents), and keeps event sources by name
+ * (ITcEventLogC3), each with a plain stand-in of its storage. It keeps no documentation links.
+ * Register also registers the collection stand-in as TcEnumEventsExClass, empty when created.
+ * Mono cannot hand a managed enumerator out through COM, so the logger's GetEnumerator gives a
+ * native IEnumVARIANT (EventEnumVariant), which Mono turns into an enumerator for the caller.
  */
 using System;
 using System.Collections;
@@ -18,15 +22,19 @@ using TCSYSTEMLib;
 
 namespace Stubs
 {
-    public class EventLoggerStandIn : ConnectionPointContainer, ITcEventLog, ITcServer
+    public class EventLoggerStandIn : ConnectionPointContainer, ITcEventLog, ITcServer, ITcEventLogC3, ITcEnumEvents, ITcEnumEventsExServed
     {
+        const int STG_E_FILENOTFOUND = unchecked((int)0x80030002), STG_E_FILEALREADYEXISTS = unchecked((int)0x80030050);
         static readonly Dictionary<string, EventLoggerStandIn> loggers = new Dictionary<string, EventLoggerStandIn>();
-        readonly List<EventStandIn> active = new List<EventStandIn>();
+        readonly List<TcEvent> active = new List<TcEvent>();
         readonly List<EventStandIn> logged = new List<EventStandIn>();
+        readonly EventCollectionStandIn activeEvents;
+        readonly SortedDictionary<string, EventSourceStandIn> sources = new SortedDictionary<string, EventSourceStandIn>(StringComparer.Ordinal);
 
         EventLoggerStandIn()
         {
             Events = AddConnectionPoint(typeof(_ITcEventLogEvents));
+            activeEvents = new EventCollectionStandIn(active);
         }
 
         /// <summary>
@@ -40,6 +48,7 @@ namespace Stubs
                 loggers[string.Join(".", ParseNetId(netId))] = logger;
             ComHost.Register(typeof(TcEventLogClass).GUID, () => logger);
             ComHost.Register(typeof(TcLogFormatterClass).GUID, () => new LogFormatterStandIn());
+            ComHost.Register(typeof(TcEnumEventsExClass).GUID, () => new EventCollectionStandIn(new List<TcEvent>()));
             ComHost.Register(typeof(TcEventLogProxyLib.TcEventLogAdsProxyClass).GUID, () => new EventLogProxyStandIn());
             return logger;
         }
@@ -95,6 +104,9 @@ namespace Stubs
         public void ReportEvent(ref Array eventHead, ref Array eventData) =>
             Report(EventStandIn.HeaderOf(eventHead), eventData.Cast<object>().ToArray());
 
+        public void ReportEvent(ref TcEventHeader pEventHead, ref Array pEventData) => ReportEventEx(ref pEventHead, ref pEventData);
+        public TcEvent ReportEventEx(ref TcEventHeader pEventHead, ref Array pEventData) => Report(pEventHead, pEventData.Cast<object>().ToArray());
+
         public void ClearActiveEvents()
         {
             lock (logged)
@@ -115,10 +127,10 @@ namespace Stubs
                 return logged.LastOrDefault();
         }
 
-        List<EventStandIn> Copy(List<EventStandIn> events)
+        List<TcEvent> Copy(IEnumerable<TcEvent> events)
         {
             lock (logged)
-                return new List<EventStandIn>(events);
+                return new List<TcEvent>(events);
         }
 
         public object EnumActiveEvents() => new EventCollectionStandIn(Copy(active));
@@ -141,7 +153,7 @@ namespace Stubs
 
         /// <summary>One line per logged event: its date, id, source and message in that language.</summary>
         public void ExportText(int langId, string szFile) =>
-            File.WriteAllLines(szFile, Copy(logged).Select(e => $"{e.Header.fDate:s}\t{e.Header.nId}\t{e.SourceId}\t{e.GetMsgString(langId)}"));
+            File.WriteAllLines(szFile, Copy(logged).Cast<EventStandIn>().Select(e => $"{e.Header.fDate:s}\t{e.Header.nId}\t{e.SourceId}\t{e.GetMsgString(langId)}"));
 
         public void GetVersion(ref int pVersion, ref int pRevision, ref int pBuild)
         {
@@ -164,6 +176,147 @@ namespace Stubs
         public void SaveConfig(IStorage config) => Config = config;
         public void OnTcSysStart() => SystemRunning = true;
         public void OnTcSysStop() => SystemRunning = false;
+
+        // The logger as a collection of its active events: activeEvents works on the list itself,
+        // with a position of its own.
+        T OnActive<T>(Func<EventCollectionStandIn, T> call)
+        {
+            lock (logged)
+                return call(activeEvents);
+        }
+
+        void OnActive(Action<EventCollectionStandIn> call)
+        {
+            lock (logged)
+                call(activeEvents);
+        }
+
+        public TcEvent Item(int Index) => OnActive(c => c.Item(Index));
+        public void Add(TcEvent pNewVal) => OnActive(c => c.Add(pNewVal));
+        public int get_Count() => OnActive(c => c.get_Count());
+        public void Remove(int Index) => OnActive(c => c.Remove(Index));
+        public IntPtr GetEnumerator() => new EventEnumVariant(new EventCollectionStandIn(Copy(active))).Pointer;
+
+        public int Next(int celt, out object ppElements)
+        {
+            lock (logged)
+                return activeEvents.Next(celt, out ppElements);
+        }
+
+        public void Reset() => OnActive(c => c.Reset());
+        public ITcEnumEvents Clone() => OnActive(c => c.Clone());
+        public void Skip(int cSkipElem) => OnActive(c => c.Skip(cSkipElem));
+
+        public int VbNext(int celt, ref Array elements)
+        {
+            lock (logged)
+                return activeEvents.VbNext(celt, ref elements);
+        }
+
+        EventSourceStandIn Source(string name) =>
+            sources.TryGetValue(name, out var source) ? source : throw new COMException("No event source " + name, STG_E_FILENOTFOUND);
+
+        void Absent(string name)
+        {
+            if (sources.ContainsKey(name))
+                throw new COMException("The event source exists: " + name, STG_E_FILEALREADYEXISTS);
+        }
+
+        public IStorage CreateEventSource(string strSource)
+        {
+            lock (sources)
+            {
+                Absent(strSource);
+                return sources[strSource] = new EventSourceStandIn(strSource);
+            }
+        }
+
+        public IStorage OpenEventSource(string strSource)
+        {
+            lock (sources)
+                return Source(strSource);
+        }
+
+        public void RemoveEventSource(string strSource)
+        {
+            lock (sources)
+                sources.Remove(Source(strSource).Name);
+        }
+
+        public void RenameEventSource(string strOld, string strNew)
+        {
+            lock (sources)
+            {
+                EventSourceStandIn source = Source(strOld);
+                Absent(strNew);
+                sources.Remove(strOld);
+                sources[source.Name = strNew] = source;
+            }
+        }
+
+        public IEnumSTATSTG EnumEventSources()
+        {
+            lock (sources)
+                return new EventSourceEnumStandIn(sources.Keys.ToList());
+        }
+    }
+
+    /// <summary>
+    /// An event source's storage, a plain stand-in of the host's structured storage: Stat gives the
+    /// source's name as a storage's; the rest is the host's and fails with STG_E_INVALIDFUNCTION.
+    /// </summary>
+    public class EventSourceStandIn : IStorage
+    {
+        const int STG_E_INVALIDFUNCTION = unchecked((int)0x80030001);
+        const uint STGTY_STORAGE = 1;
+
+        internal EventSourceStandIn(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; internal set; }
+
+        internal static tagSTATSTG StatOf(string name) => new tagSTATSTG { pwcsName = name, type = STGTY_STORAGE };
+        static COMException HostOnly => new COMException("The host's structured storage is not stood in for", STG_E_INVALIDFUNCTION);
+
+        public void Stat(out tagSTATSTG pstatstg, uint grfStatFlag) => pstatstg = StatOf(Name);
+        public void CreateStream(string pwcsName, uint grfMode, uint reserved1, uint reserved2, out IStream ppstm) => throw HostOnly;
+        public void RemoteOpenStream(string pwcsName, uint cbReserved1, ref byte reserved1, uint grfMode, uint reserved2, out IStream ppstm) => throw HostOnly;
+        public void CreateStorage(string pwcsName, uint grfMode, uint reserved1, uint reserved2, out IStorage ppstg) => throw HostOnly;
+        public void OpenStorage(string pwcsName, IStorage pstgPriority, uint grfMode, ref tagRemSNB snbExclude, uint reserved, out IStorage ppstg) => throw HostOnly;
+        public void CopyTo(uint ciidExclude, ref Guid rgiidExclude, ref tagRemSNB snbExclude, IStorage pstgDest) => throw HostOnly;
+        public void MoveElementTo(string pwcsName, IStorage pstgDest, string pwcsNewName, uint grfFlags) => throw HostOnly;
+        public void Commit(uint grfCommitFlags) => throw HostOnly;
+        public void Revert() => throw HostOnly;
+        public void RemoteEnumElements(uint reserved1, uint cbReserved2, ref byte reserved2, uint reserved3, out IEnumSTATSTG ppenum) => throw HostOnly;
+        public void DestroyElement(string pwcsName) => throw HostOnly;
+        public void RenameElement(string pwcsOldName, string pwcsNewName) => throw HostOnly;
+        public void SetElementTimes(string pwcsName, ref _FILETIME pctime, ref _FILETIME patime, ref _FILETIME pmtime) => throw HostOnly;
+        public void SetClass(ref Guid clsid) => throw HostOnly;
+        public void SetStateBits(uint grfStateBits, uint grfMask) => throw HostOnly;
+    }
+
+    /// <summary>The names of the logger's event sources, as EnumEventSources gives them; RemoteNext gives one a call.</summary>
+    public class EventSourceEnumStandIn : IEnumSTATSTG
+    {
+        readonly List<string> names;
+        int position;
+
+        internal EventSourceEnumStandIn(List<string> names)
+        {
+            this.names = names;
+        }
+
+        public void RemoteNext(uint celt, out tagSTATSTG rgelt, out uint pceltFetched)
+        {
+            pceltFetched = celt > 0 && position < names.Count ? 1u : 0u;
+            rgelt = pceltFetched == 1 ? EventSourceStandIn.StatOf(names[position++]) : default;
+        }
+
+        public void Skip(uint celt) => position = (int)Math.Min(names.Count, position + celt);
+        public void Reset() => position = 0;
+        public void Clone(out IEnumSTATSTG ppenum) => ppenum = new EventSourceEnumStandIn(names) { position = position };
     }
 
     /// <summary>A reported event: its header, data and state; Confirm, Reset and Signal raise the logger's events.</summary>
@@ -231,15 +384,18 @@ namespace Stubs
         public object EnumDocLinks(int langId) => null;
     }
 
-    /// <summary>A collection of events, as EnumActiveEvents(Ex) and EnumLoggedEvents(Ex) give it; Item and Remove count from 0.</summary>
+    /// <summary>
+    /// A collection of events, as EnumActiveEvents(Ex) and EnumLoggedEvents(Ex) give it, over the list
+    /// it is given (the logger's own active events, for the logger as a collection); Item and Remove count from 0.
+    /// </summary>
     public class EventCollectionStandIn : ITcEnumEvents, ITcEnumEventsEx
     {
         readonly List<TcEvent> events;
         int position;
 
-        internal EventCollectionStandIn(IEnumerable<TcEvent> events)
+        internal EventCollectionStandIn(List<TcEvent> events)
         {
-            this.events = events.ToList();
+            this.events = events;
         }
 
         public TcEvent Item(int Index) => events[Index];
@@ -256,7 +412,7 @@ namespace Stubs
         }
 
         public void Reset() => position = 0;
-        public ITcEnumEvents Clone() => new EventCollectionStandIn(events) { position = position };
+        public ITcEnumEvents Clone() => new EventCollectionStandIn(events.ToList()) { position = position };
         public void Skip(int cSkipElem) => position = Math.Min(events.Count, position + cSkipElem);
 
         public int VbNext(int celt, ref Array elements)
@@ -265,6 +421,63 @@ namespace Stubs
             position += next.Length;
             elements = next;
             return next.Length;
+        }
+    }
+
+    /// <summary>
+    /// ITcEnumEventsEx as the logger and proxy stand-ins serve it through COM: Mono's marshaler of
+    /// GetEnumerator's enumerator only turns a native IEnumVARIANT into one, for the caller.
+    /// </summary>
+    [ComImport, Guid("8773504E-E4E3-49A1-BD66-3E38CE5F6CDB")]
+    public interface ITcEnumEventsExServed
+    {
+        [DispId(0)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        TcEvent Item([In] int Index);
+        [DispId(1)]
+        void Add([In, MarshalAs(UnmanagedType.Interface)] TcEvent pNewVal);
+        [DispId(2)]
+        int get_Count();
+        [DispId(3)]
+        void Remove([In] int Index);
+        [DispId(-4)]
+        IntPtr GetEnumerator();
+    }
+
+    /// <summary>Events as a native IEnumVARIANT over a collection of its own: Next writes one event a call into a VARIANT.</summary>
+    public sealed class EventEnumVariant : NativeComObject
+    {
+        const int S_FALSE = 1;
+
+        delegate int NextMethod(IntPtr self, int celt, IntPtr rgVar, IntPtr pCeltFetched);
+        delegate int SkipMethod(IntPtr self, int celt);
+        delegate int CloneMethod(IntPtr self, out IntPtr ppEnum);
+
+        // Kept for the whole process: every native enumerator's vtable points at them.
+        static readonly Delegate[] methods =
+        {
+            new NextMethod((self, celt, rgVar, pCeltFetched) => Of<EventEnumVariant>(self).Next(celt, rgVar, pCeltFetched)),
+            new SkipMethod((self, celt) => { Of<EventEnumVariant>(self).events.Skip(celt); return 0; }),
+            new CountMethod(self => { Of<EventEnumVariant>(self).events.Reset(); return 0; }),
+            new CloneMethod((IntPtr self, out IntPtr ppEnum) => { ppEnum = new EventEnumVariant((EventCollectionStandIn)Of<EventEnumVariant>(self).events.Clone()).Pointer; return 0; }),
+        };
+
+        static readonly IntPtr vtable = MakeVtable(methods);
+        readonly EventCollectionStandIn events;
+
+        internal EventEnumVariant(EventCollectionStandIn events) : base(vtable, typeof(System.Runtime.InteropServices.ComTypes.IEnumVARIANT).GUID)
+        {
+            this.events = events;
+        }
+
+        int Next(int celt, IntPtr rgVar, IntPtr pCeltFetched)
+        {
+            int fetched = events.Next(celt, out object next);
+            if (fetched == 1)
+                Marshal.GetNativeVariantForObject(next, rgVar);
+            if (pCeltFetched != IntPtr.Zero)
+                Marshal.WriteInt32(pCeltFetched, fetched);
+            return fetched == celt ? 0 : S_FALSE;
         }
     }
 

@@ -94,5 +94,50 @@ public class EventLogTests
         active.Remove(0);
         Assert.Equal(1, active.get_Count());
         Assert.Same(last, active.Item(0));
+
+        Assert.Equal(2, log.get_Count());
+        Assert.Same(last, log.Item(1));
+        log.Skip(1);
+        Assert.Equal(1, log.Next(1, out object next));
+        Assert.Same(last, next);
+        var all = new List<object>();
+        foreach (TcEvent e in log)
+            all.Add(e);
+        Assert.Equal(new object[] { log.Item(0), last }, all);
+        var made = new TcEnumEventsExClass();
+        made.Add(log.Item(0));
+        made.Add(last);
+        Assert.Equal(2, made.get_Count());
+    }
+
+    static List<string> Names(TCSYSTEMLib.IEnumSTATSTG sources)
+    {
+        var names = new List<string>();
+        for (sources.RemoteNext(1, out var stat, out uint fetched); fetched == 1; sources.RemoteNext(1, out stat, out fetched))
+            names.Add(stat.pwcsName);
+        return names;
+    }
+
+    [Fact]
+    public void EventSourcesAreCreatedListedRenamedAndRemovedAlsoThroughTheProxy()
+    {
+        const int STG_E_FILENOTFOUND = unchecked((int)0x80030002), STG_E_FILEALREADYEXISTS = unchecked((int)0x80030050);
+        EventLoggerStandIn.Register("10.1.2.7.1.1");
+        var log = new TcEventLogClass();
+        log.CreateEventSource("Press");
+        log.CreateEventSource("Saw");
+        Assert.Equal(new[] { "Press", "Saw" }, Names(log.EnumEventSources()));
+        log.RenameEventSource("Press", "Lathe");
+        log.RemoveEventSource("Saw");
+        Assert.Equal(new[] { "Lathe" }, Names(log.EnumEventSources()));
+
+        log.OpenEventSource("Lathe").Stat(out TCSYSTEMLib.tagSTATSTG stat, 0);
+        Assert.Equal("Lathe", stat.pwcsName);
+        Assert.Equal(STG_E_FILENOTFOUND, Assert.ThrowsAny<Exception>(() => log.OpenEventSource("Saw")).HResult);
+        Assert.Equal(STG_E_FILEALREADYEXISTS, Assert.ThrowsAny<Exception>(() => log.CreateEventSource("Lathe")).HResult);
+
+        var proxy = new TcEventLogAdsProxyClass();
+        proxy.Connect("10.1.2.7.1.1");
+        Assert.Equal(new[] { "Lathe" }, Names(proxy.EnumEventSources()));
     }
 }
