@@ -3,8 +3,8 @@
  * program that these machines lack. Connect(address) connects to the logger stand-in registered at
  * that AMS net id; then the logger's calls go through the proxy and its events reach the proxy's
  * own _ITcEventLogEvents sinks, the logger's event sources (ITcEventLogC3) and the logger as a
- * collection of its active events included (ITcEnumEventsExServed). Before Connect and after Disconnect the calls fail
- * with a COM error; Disconnect raises OnDisconnect(DR_USER).
+ * collection of its active events (ITcEnumEventsExServed) included. Before Connect and after
+ * Disconnect the calls fail with a COM error; Disconnect raises OnDisconnect(DR_USER).
  */
 using System;
 using System.Runtime.InteropServices;
