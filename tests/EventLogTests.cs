@@ -57,6 +57,8 @@ public class EventLogTests
         Assert.Throws<COMException>(() => proxy.get_ActiveEvents());
 
         Assert.Equal(new[] { "event 7", "DR_USER" }, seen);
+        // A dual interface: Connect comes after IUnknown's three slots and IDispatch's four.
+        Assert.Equal(7, Marshal.GetComSlotForMethodInfo(typeof(ITcEventLogAdsProxy).GetMethod("Connect")));
     }
 
     [Fact]

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace TcEventLogProxyLib
 {
-	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("93AD739A-F41E-49D0-96D5-0D002D7C802F")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("93AD739A-F41E-49D0-96D5-0D002D7C802F")]
 	public interface ITcEventLogAdsProxy
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
