@@ -1,7 +1,7 @@
 namespace CalleTec {
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("62074D14-503F-4E9E-A19B-C104C81BF147")]
-    [System.Runtime.InteropServices.TypeLibType((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAxisPara {
         [System.Runtime.InteropServices.DispId(2)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -73,10 +73,10 @@ namespace CalleTec {
 
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("3B1CCC51-58C4-11D3-B221-006097FEBF00")]
-    [System.Runtime.InteropServices.TypeLibType((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IParaGrid {
         [System.Runtime.InteropServices.DispId(-512)]
-        [System.Runtime.InteropServices.TypeLibFunc((System.Int16)(0x0c))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable | System.Runtime.InteropServices.TypeLibFuncFlags.FRequestEdit)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         void let_Font(
@@ -246,13 +246,13 @@ namespace CalleTec {
     }
     
     [System.Runtime.InteropServices.ComImport, 
-     System.Runtime.InteropServices.ClassInterface((System.Int16)(0)), 
+     System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), 
      System.Runtime.InteropServices.ComSourceInterfaces("CalleTec._IGridEvents\x0\x0"), 
      System.Runtime.InteropServices.Guid("466C80A1-58C4-11D3-B221-006097FEBF00"), 
-     System.Runtime.InteropServices.TypeLibType((System.Int16)(2))]
+     System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class ParaGridClass : IParaGrid, ParaGrid, _IGridEvents_Event {
         [System.Runtime.InteropServices.DispId(-512)]
-        [System.Runtime.InteropServices.TypeLibFunc((System.Int16)0x0c)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable | System.Runtime.InteropServices.TypeLibFuncFlags.FRequestEdit)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         public virtual extern void let_Font(

@@ -43,25 +43,8 @@ namespace CalleTec {
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid tmp_iid;
-            // Interface ID of the outgoing event interface whose connection point is requested;
-            // the bytes go to the Guid constructor unchanged.
-            tmp_iid = new System.Guid(new byte[] {
-                        162,
-                        128,
-                        108,
-                        70,
-                        196,
-                        88,
-                        211,
-                        17,
-                        178,
-                        33,
-                        0,
-                        96,
-                        151,
-                        254,
-                        191,
-                        0});
+            // Interface ID of the outgoing event interface whose connection point is requested.
+            tmp_iid = typeof(_IGridEvents).GUID;
             // A failing result from the container surfaces as an exception, which leaves the
             // calling add_ before any sink is advised; the caller's finally block still releases
             // the lock.

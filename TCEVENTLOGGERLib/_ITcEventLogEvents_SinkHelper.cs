@@ -183,31 +183,12 @@ namespace TCEVENTLOGGERLib
         /// <summary>
         /// Runs under the add_ lock whenever no connection point is held, which means on the first
         /// subscription and again after the last removal released it. It asks the container for the
-        /// connection point of the event interface whose ID is built from the bytes below, and
-        /// starts an empty sink list.
+        /// connection point of the event interface _ITcEventLogEvents, and starts an empty sink
+        /// list.
         /// </summary>
         private void Init()
         {
-            // Guid(byte[]) requires exactly 16 bytes.
-            Guid riid = new Guid(new byte[]
-            {
-                  0xDF,
-                  0xF6,
-                  0x54,
-                  0x87,
-                  0x34,
-                  0x61,
-                  0xD2,
-                  0x11,
-                  0x9E,
-                  0x29,
-                  0x00,
-                  0xE0,
-                  0x18,
-                  0x90,
-                  0x49,
-                  0x8A
-            });
+            Guid riid = typeof(_ITcEventLogEvents).GUID;
             IConnectionPoint connectionPoint;
             // If this call throws, the finally in add_ still releases the lock, and no sink is
             // created.

@@ -43,9 +43,7 @@ namespace TCSYSTEMLib
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            // Guid(byte[]) requires exactly 16 bytes and reads the first three fields in
-            // little-endian order, so this byte sequence is not the same as the GUID's text form.
-            Guid g_IID_ITcProjectEvents  = new Guid(new byte[] {0x85, 0x31, 0x59, 0x9C, 0x54, 0x9A, 0xD2, 0x11, 0x9F, 0x22, 0x00, 0xE0, 0x18, 0x90, 0x49, 0x8A});
+            Guid g_IID_ITcProjectEvents = typeof(_ITcProjectEvents).GUID;
             
             // The interop signature has no PreserveSig, so if the container has no point for this
             // IID the call throws instead of leaving pCP null.

@@ -58,30 +58,12 @@ namespace TcEventLogProxyLib
 	internal sealed partial class _ITcEventLogAdsProxyEvents_EventProvider : _ITcEventLogAdsProxyEvents_Event, IDisposable
 	{
 		/// <summary>
-		/// Same lookup as the event logger's provider, but for the proxy's event interface, whose
-		/// ID comes from this byte array; it runs on the first add_ or after the last removal.
+		/// Same lookup as the event logger's provider, but for the proxy's event interface,
+		/// _ITcEventLogAdsProxyEvents; it runs on the first add_ or after the last removal.
 		/// </summary>
 		private void Init()
 		{
-            Guid riid = new Guid(new byte[]
-            {
-                  0xDF,
-                  0xF6,
-                  0x54,
-                  0x87,
-                  0xEB,
-                  0xEB,
-                  0xD2,
-                  0x11,
-                  0x9E,
-                  0x29,
-                  0x00,
-                  0xE0,
-                  0x18,
-                  0x90,
-                  0x49,
-                  0x8B
-            });
+            Guid riid = typeof(_ITcEventLogAdsProxyEvents).GUID;
             IConnectionPoint connectionPoint;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
