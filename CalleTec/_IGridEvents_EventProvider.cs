@@ -41,17 +41,14 @@ namespace CalleTec {
         /// new list here drops no helpers.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmp_iid;
             // Interface ID of the outgoing event interface whose connection point is requested.
-            tmp_iid = typeof(_IGridEvents).GUID;
+            System.Guid tmp_iid = typeof(_IGridEvents).GUID;
             // A failing result from the container surfaces as an exception, which leaves the
             // calling add_ before any sink is advised; the caller's finally block still releases
             // the lock.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out tempConnectionPoint);
-            // The field is assigned only after the lookup returned, so a failed lookup leaves it
-            // null and the next add_ tries Init again.
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            // The field is null whenever Init runs, so a failed lookup leaves it null and the next
+            // add_ tries Init again.
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out m_ConnectionPoint);
             // A new empty list on every Init is correct because Init only runs after the previous
             // connection was released and its list set to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -73,12 +70,10 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
                 // Advise registers the helper with the control and returns the cookie Unadvise
                 // later needs. If it throws, the helper is never added to the list and nothing
                 // changes apart from a possible Init.
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 // Only the BeforeEdit field of this helper is set and the other delegate fields
                 // stay null, which is how remove_ methods tell which event a helper belongs to.
                 tmp_sinkHelper.m_BeforeEditDelegate = handler;
@@ -110,7 +105,7 @@ namespace CalleTec {
                         // compares target and method, so a new delegate built from the same method
                         // on the same object still matches.
                         if (((tmp_sink.m_BeforeEditDelegate != null) 
-                                    && (tmp_sink.m_BeforeEditDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_BeforeEditDelegate.Equals(handler))) {
                             // The helper was already read into tmp_sink, so removing its list
                             // entry does not lose the cookie passed to Unadvise next.
                             m_aEventSinkHelpers.RemoveAt(i);
@@ -150,9 +145,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_ValidateEditDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -173,7 +166,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_ValidateEditDelegate != null) 
-                                    && (tmp_sink.m_ValidateEditDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_ValidateEditDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             // The last-helper test counts helpers of every event, not only
@@ -205,9 +198,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_AfterEditDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -228,7 +219,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_AfterEditDelegate != null) 
-                                    && (tmp_sink.m_AfterEditDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_AfterEditDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -257,9 +248,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_EnterCellDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -281,7 +270,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_EnterCellDelegate != null) 
-                                    && (tmp_sink.m_EnterCellDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_EnterCellDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -310,9 +299,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_LeaveCellDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -333,7 +320,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_LeaveCellDelegate != null) 
-                                    && (tmp_sink.m_LeaveCellDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_LeaveCellDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -362,9 +349,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_ColumnClickDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -385,7 +370,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_ColumnClickDelegate != null) 
-                                    && (tmp_sink.m_ColumnClickDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_ColumnClickDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -414,9 +399,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_RowClickDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -437,7 +420,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_RowClickDelegate != null) 
-                                    && (tmp_sink.m_RowClickDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_RowClickDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -465,9 +448,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_SelChangingDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -488,7 +469,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_SelChangingDelegate != null) 
-                                    && (tmp_sink.m_SelChangingDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_SelChangingDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -517,9 +498,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_SelChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -540,7 +519,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_SelChangedDelegate != null) 
-                                    && (tmp_sink.m_SelChangedDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_SelChangedDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {
@@ -569,9 +548,7 @@ namespace CalleTec {
                     this.Init();
                 }
                 _IGridEvents_SinkHelper tmp_sinkHelper = new _IGridEvents_SinkHelper();
-                int tmp_cookie = 0;
-                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_cookie);
-                tmp_sinkHelper.m_dwCookie = tmp_cookie;
+                m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_sinkHelper.m_dwCookie);
                 tmp_sinkHelper.m_CellDblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_sinkHelper);
             }
@@ -592,7 +569,7 @@ namespace CalleTec {
                     for (int i = 0; (i < tmp_helperCount); i = (i + 1)) {
                         _IGridEvents_SinkHelper tmp_sink = ((_IGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((tmp_sink.m_CellDblClickDelegate != null) 
-                                    && (tmp_sink.m_CellDblClickDelegate.Equals(handler) == true))) {
+                                    && tmp_sink.m_CellDblClickDelegate.Equals(handler))) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmp_sink.m_dwCookie);
                             if ((tmp_helperCount == 1)) {

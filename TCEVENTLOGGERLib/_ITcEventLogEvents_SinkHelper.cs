@@ -189,11 +189,9 @@ namespace TCEVENTLOGGERLib
         private void Init()
         {
             Guid riid = typeof(_ITcEventLogEvents).GUID;
-            IConnectionPoint connectionPoint;
             // If this call throws, the finally in add_ still releases the lock, and no sink is
             // created.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             // A new list each time Init runs, because the last removal set it to null.
             this.m_aEventSinkHelpers = new ArrayList();
         }
@@ -233,11 +231,9 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
 				// From here the connection point calls this sink's interface methods; the cookie
 				// it returns later identifies the sink to Unadvise.
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnNewEventDelegate = handler;
 				// If Advise threw, control never reaches this line and the sink is not recorded.
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
@@ -318,9 +314,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnConfirmEventDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -386,9 +380,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnResetEventDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -446,9 +438,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnSignalEventDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -510,9 +500,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnActiveEventsClearedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -574,9 +562,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnLoggedEventsClearedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -634,9 +620,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnClearEventDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -698,9 +682,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnShutdownDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}
@@ -758,9 +740,7 @@ namespace TCEVENTLOGGERLib
 					this.Init();
 				}
 				_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = new _ITcEventLogEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out dwCookie);
-				tcEventLogEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogEvents_SinkHelper, out tcEventLogEvents_SinkHelper.m_dwCookie);
 				tcEventLogEvents_SinkHelper.m_OnNewEventConfigurationDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tcEventLogEvents_SinkHelper);
 			}

@@ -42,13 +42,11 @@ namespace TCSYSTEMLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            Guid g_IID_ITcProjectEvents = typeof(_ITcProjectEvents).GUID;
+            Guid riid = typeof(_ITcProjectEvents).GUID;
             
             // The interop signature has no PreserveSig, so if the container has no point for this
-            // IID the call throws instead of leaving pCP null.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g_IID_ITcProjectEvents, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            // IID the call throws instead of leaving m_ConnectionPoint null.
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
             // A fresh list is made on every Init, so calling Init twice drops any sinks tracked by
             // the earlier list.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

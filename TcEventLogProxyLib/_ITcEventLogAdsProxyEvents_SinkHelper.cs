@@ -64,9 +64,7 @@ namespace TcEventLogProxyLib
 		private void Init()
 		{
             Guid riid = typeof(_ITcEventLogAdsProxyEvents).GUID;
-            IConnectionPoint connectionPoint;
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -84,9 +82,7 @@ namespace TcEventLogProxyLib
 					this.Init();
 				}
 				_ITcEventLogAdsProxyEvents_SinkHelper tcEventLogAdsProxyEvents_SinkHelper = new _ITcEventLogAdsProxyEvents_SinkHelper();
-				int dwCookie;
-				this.m_ConnectionPoint.Advise(tcEventLogAdsProxyEvents_SinkHelper, out dwCookie);
-				tcEventLogAdsProxyEvents_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(tcEventLogAdsProxyEvents_SinkHelper, out tcEventLogAdsProxyEvents_SinkHelper.m_dwCookie);
 				tcEventLogAdsProxyEvents_SinkHelper.m_OnDisconnectDelegate = handler;
 
                 this.m_aEventSinkHelpers.Add(tcEventLogAdsProxyEvents_SinkHelper);
