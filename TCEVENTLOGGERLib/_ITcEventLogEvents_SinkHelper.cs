@@ -261,19 +261,19 @@ namespace TCEVENTLOGGERLib
 					// count is read before removal, so count <= 1 below means the sink being
 					// removed was the last one of any event type.
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							// Sinks for other events have null here and are skipped.
 							if (tcEventLogEvents_SinkHelper.m_OnNewEventDelegate != null && tcEventLogEvents_SinkHelper.m_OnNewEventDelegate.Equals(handler))
 							{
 								// Example: with sinks [A, B] for this event, removing B sees count
 								// 2; index 0 fails the test, index 1 matches, B is removed and
 								// unadvised, and because 2 > 1 the connection point stays.
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								// Removing A next sees count 1: the connection point is released
 								// and both fields are set to null, so the next add_ calls Init
@@ -288,9 +288,9 @@ namespace TCEVENTLOGGERLib
 								// twice.
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -336,15 +336,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnConfirmEventDelegate != null && tcEventLogEvents_SinkHelper.m_OnConfirmEventDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -354,9 +354,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -398,15 +398,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnResetEventDelegate != null && tcEventLogEvents_SinkHelper.m_OnResetEventDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -416,9 +416,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -456,15 +456,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnSignalEventDelegate != null && tcEventLogEvents_SinkHelper.m_OnSignalEventDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -474,9 +474,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -522,15 +522,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnActiveEventsClearedDelegate != null && tcEventLogEvents_SinkHelper.m_OnActiveEventsClearedDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -540,9 +540,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -580,15 +580,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnLoggedEventsClearedDelegate != null && tcEventLogEvents_SinkHelper.m_OnLoggedEventsClearedDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -598,9 +598,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -638,15 +638,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnClearEventDelegate != null && tcEventLogEvents_SinkHelper.m_OnClearEventDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -656,9 +656,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -700,15 +700,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnShutdownDelegate != null && tcEventLogEvents_SinkHelper.m_OnShutdownDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -718,9 +718,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
@@ -761,15 +761,15 @@ namespace TCEVENTLOGGERLib
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int num = 0;
+					int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogEvents_SinkHelper tcEventLogEvents_SinkHelper = (_ITcEventLogEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogEvents_SinkHelper.m_OnNewEventConfigurationDelegate != null && tcEventLogEvents_SinkHelper.m_OnNewEventConfigurationDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogEvents_SinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -779,9 +779,9 @@ namespace TCEVENTLOGGERLib
 								}
 								break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}

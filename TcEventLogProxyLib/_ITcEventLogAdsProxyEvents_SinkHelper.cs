@@ -103,15 +103,15 @@ namespace TcEventLogProxyLib
 					// count is read before RemoveAt, so with one sink left count is 1, and
 					// removing it releases the connection point and sets the list to null.
 					int count = this.m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int i = 0;
 					if (0 < count)
 					{
 						do
 						{
-							_ITcEventLogAdsProxyEvents_SinkHelper tcEventLogAdsProxyEvents_SinkHelper = (_ITcEventLogAdsProxyEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+							_ITcEventLogAdsProxyEvents_SinkHelper tcEventLogAdsProxyEvents_SinkHelper = (_ITcEventLogAdsProxyEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (tcEventLogAdsProxyEvents_SinkHelper.m_OnDisconnectDelegate != null && tcEventLogAdsProxyEvents_SinkHelper.m_OnDisconnectDelegate.Equals(handler))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num);
+								this.m_aEventSinkHelpers.RemoveAt(i);
 								this.m_ConnectionPoint.Unadvise(tcEventLogAdsProxyEvents_SinkHelper.m_dwCookie);
                                 if (count <= 1)
 								{
@@ -122,9 +122,9 @@ namespace TcEventLogProxyLib
 
                                 break;
 							}
-							num++;
+							i++;
 						}
-						while (num < count);
+						while (i < count);
 					}
 				}
 			}
